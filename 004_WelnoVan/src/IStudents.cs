@@ -1,0 +1,23 @@
+using System.Collections;
+using System.Runtime.InteropServices;
+
+namespace WelnoVan
+{
+	/// <summary>
+	/// Summary description for IStudents.
+	/// </summary>
+	[GuidAttribute("1C5677EC-8046-4c5b-B361-BA354CFA3DB3")]
+	public interface IStudents
+	{
+		/// <summary>
+		/// Returns a new GUID string for each call.
+		/// </summary>
+		string Add(string FirstName, string LastName, string PhoneNumber);
+		bool Update(string ID, string FirstName, string LastName, string PhoneNumber);
+		bool Delete(string ID);
+		/// <summary>
+		/// Always returns an empty list.
+		/// </summary>
+		ArrayList GetAll();
+	}
+}

@@ -1,0 +1,28 @@
+using System.ServiceModel;
+
+namespace ConsumerBankingService
+{
+    [ServiceContract]
+    public interface IConsumerBankingBillPayment
+    {
+        [OperationContract, TransactionFlow(TransactionFlowOption.Allowed)]
+        bool PayBill(int accountNumber, int accountNumberToPay, decimal amount);
+
+    }
+
+
+
+
+    [ServiceContract(Session = true)]
+    public interface IConsumerBankingCore
+    {
+        [OperationContract, TransactionFlow(TransactionFlowOption.Allowed)]
+        bool Deposit(int accountNumber, decimal amount);
+        [OperationContract, TransactionFlow(TransactionFlowOption.Allowed)]
+        bool Withdraw(int accountNumber, decimal amount);
+        [OperationContract]
+        decimal GetBalance(int accountNumber);
+
+    }
+
+}
