@@ -22,7 +22,7 @@ public class UpdateProxy : System.ServiceModel.ClientBase<Update>, Update {
             base(endpointConfigurationName, remoteAddress) {
     }
     
-    public UpdateProxy(System.ServiceModel.Binding binding, System.ServiceModel.EndpointAddress remoteAddress) : 
+    public UpdateProxy(System.ServiceModel.Channels.Binding binding, System.ServiceModel.EndpointAddress remoteAddress) : 
             base(binding, remoteAddress) {
     }
     

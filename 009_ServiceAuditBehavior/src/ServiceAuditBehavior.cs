@@ -1,6 +1,9 @@
 using System;
 using System.Collections.ObjectModel;
 using System.ServiceModel;
+using System.ServiceModel.Channels;
+using System.ServiceModel.Description;
+using System.ServiceModel.Dispatcher;
 
 namespace ServiceAuditBehavior
 {
@@ -9,11 +12,17 @@ namespace ServiceAuditBehavior
     {
         #region IServiceBehavior Members
 
-        public void ApplyBehavior(ServiceDescription description, ServiceHostBase shBase, Collection<DispatchBehavior> behaviors, Collection<BindingParameterCollection> parameters)
+        public void AddBindingParameters(ServiceDescription description, ServiceHostBase shBase, Collection<ServiceEndpoint> endpoints, BindingParameterCollection parameters)
         {
-            foreach (DispatchBehavior behavior in behaviors)
+        }
+
+        public void ApplyDispatchBehavior(ServiceDescription description, ServiceHostBase shBase)
+        {
+            foreach (ChannelDispatcher dispatcher in shBase.ChannelDispatchers)
+            foreach (EndpointDispatcher endpoint in dispatcher.Endpoints)
             {
-                // Each dispatch behavior gets its own factory and channel, built from the
+                DispatchRuntime behavior = endpoint.DispatchRuntime;
+                // Each endpoint's dispatch runtime gets its own factory and channel, built from the
                 // "ServiceAudit" client endpoint in configuration.
                 var proxy = new ChannelFactory<IAudit>("ServiceAudit");
                 var channel = proxy.CreateChannel();
@@ -21,6 +30,10 @@ namespace ServiceAuditBehavior
                 var sami = new ServiceAuditMessageInspector(channel);
                 behavior.MessageInspectors.Add(sami);
             }
+        }
+
+        public void Validate(ServiceDescription description, ServiceHostBase shBase)
+        {
         }
 
         #endregion
@@ -36,7 +49,7 @@ namespace ServiceAuditBehavior
         void ProcessMessage(string reportedFrom, string messageType, string message);
     }
 
-    class ServiceAuditMessageInspector : IStubMessageInspector
+    class ServiceAuditMessageInspector : IDispatchMessageInspector
     {
         private IAudit _proxy;
 
@@ -45,7 +58,7 @@ namespace ServiceAuditBehavior
             this._proxy = prx;
         }
 
-        #region IStubMessageInspector Members
+        #region IDispatchMessageInspector Members
 
         public object AfterReceiveRequest(ref Message request, IClientChannel channel, InstanceContext instanceContext)
         {

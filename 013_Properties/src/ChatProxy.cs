@@ -23,12 +23,12 @@ public class ChatProxy : System.ServiceModel.ClientBase<IChat>, IChat {
             base(endpointConfigurationName, remoteAddress) {
     }
     
-    public ChatProxy(System.ServiceModel.Binding binding, System.ServiceModel.EndpointAddress remoteAddress) : 
+    public ChatProxy(System.ServiceModel.Channels.Binding binding, System.ServiceModel.EndpointAddress remoteAddress) : 
             base(binding, remoteAddress) {
     }
     
     public string Talk(string chatText) {
         // Blocks until the service replies.
-        return base.InnerProxy.Talk(chatText);
+        return base.Channel.Talk(chatText);
     }
 }

@@ -2,18 +2,19 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.ServiceModel;
-using System.Security.Authorization;
+using System.IdentityModel.Claims;
+using System.IdentityModel.Policy;
 using System.Configuration;
 
 namespace Service
 {
     /// <summary>
     /// An "Access-Checker" for a WCF service, which protects itself based on a simple RBAC mechanism.  This
-    /// class is plugged into an OperationRequirement by reading a section from a configuration file, and is
+    /// class is plugged in as the service's ServiceAuthorizationManager from a configuration file, and is
     /// used whenever an operation call arrives at the server (irrespective of whether the service is hosted
     /// in a client app or whether the service is hosted in IIS).  
     /// </summary>
-    public class AccessChecker : OperationRequirement
+    public class AccessChecker : ServiceAuthorizationManager
     {
         /// <summary>
         /// Dictionary that stores the Access Requirements - if one is present for a given
@@ -62,7 +63,7 @@ namespace Service
         /// </summary>
         /// <param name="operationContext">Context for service call - used to obtain the client's or caller's token</param>
         /// <returns>Whether the call should be authorized, based on the context</returns>
-        public override bool AccessCheck(OperationContext operationContext)
+        protected override bool CheckAccessCore(OperationContext operationContext)
         {
             // Get identifier for service-operation being called
             string operation = operationContext.RequestContext.RequestMessage.Headers.Action;

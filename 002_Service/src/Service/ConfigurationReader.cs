@@ -142,4 +142,23 @@ namespace Service
             }
         }
     }
+
+    /// <summary>
+    /// Names one role (a <role>-element in the configuration file) that may call the enclosing operation
+    /// </summary>
+    public class RoleElement : ConfigurationElement
+    {
+        [ConfigurationProperty("name", IsKey = true, IsRequired = true)]
+        public String Name
+        {
+            get
+            {
+                return (String)this["name"];
+            }
+            set
+            {
+                this["name"] = value;
+            }
+        }
+    }
 }

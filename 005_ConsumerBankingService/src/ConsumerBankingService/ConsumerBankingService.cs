@@ -13,7 +13,7 @@ namespace ConsumerBankingService
 
 
 
-    [ServiceContract(Session = true)]
+    [ServiceContract(SessionMode = SessionMode.Required)]
     public interface IConsumerBankingCore
     {
         [OperationContract, TransactionFlow(TransactionFlowOption.Allowed)]

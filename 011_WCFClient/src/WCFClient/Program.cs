@@ -49,7 +49,7 @@ public class ServiceSoapProxy : ClientBase<ServiceSoap>, ServiceSoap
     {
     }
 
-    public ServiceSoapProxy(System.ServiceModel.Binding binding, System.ServiceModel.EndpointAddress remoteAddress)
+    public ServiceSoapProxy(System.ServiceModel.Channels.Binding binding, System.ServiceModel.EndpointAddress remoteAddress)
         : base(binding, remoteAddress)
     {
     }
