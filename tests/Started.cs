@@ -13,7 +13,7 @@ namespace Tests
     /// A built program of the solution, started with mono as the README starts it (through script where
     /// it waits with ReadKey), and stopped by its own id.
     /// </summary>
-    sealed class Started : IDisposable
+    public sealed class Started : IDisposable
     {
         public static readonly string Bin = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, ".."));
         readonly Process process;

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.ServiceModel;
 using System.Transactions;
 
@@ -7,6 +8,9 @@ namespace ConsumerBankingService
     [ServiceBehavior]
     class ConsumerBankingBillPayment : IConsumerBankingBillPayment
     {
+        // The bills paid from each account; static, since each call gets a new instance of the service.
+        static readonly Dictionary<int, List<string>> registeredBills = new Dictionary<int, List<string>>();
+
         public bool PayBill(int accountNumber, int accountNumberToPay, decimal amount)
         {
             bool result = false;
@@ -27,6 +31,7 @@ namespace ConsumerBankingService
                 if (result)
                 {
                     scope.Complete();
+                    RegisterBill(accountNumber, accountNumberToPay, amount);
                 }
             }
 
@@ -34,9 +39,24 @@ namespace ConsumerBankingService
 
         }
 
+        static void RegisterBill(int accountNumber, int accountNumberToPay, decimal amount)
+        {
+            lock (registeredBills)
+            {
+                List<string> bills;
+                if (!registeredBills.TryGetValue(accountNumber, out bills))
+                    registeredBills[accountNumber] = bills = new List<string>();
+                bills.Add(string.Format("{0} towards GenericElectric account {1}", amount, accountNumberToPay));
+            }
+        }
+
         public string GetRegisteredBills(int accountNumber)
         {
-            return "result";
+            lock (registeredBills)
+            {
+                List<string> bills;
+                return registeredBills.TryGetValue(accountNumber, out bills) ? string.Join("; ", bills) : "";
+            }
         }
     }
 }

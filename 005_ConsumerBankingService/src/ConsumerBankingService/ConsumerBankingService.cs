@@ -7,6 +7,8 @@ namespace ConsumerBankingService
     {
         [OperationContract, TransactionFlow(TransactionFlowOption.Allowed)]
         bool PayBill(int accountNumber, int accountNumberToPay, decimal amount);
+        [OperationContract]
+        string GetRegisteredBills(int accountNumber);
 
     }
 
