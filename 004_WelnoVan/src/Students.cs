@@ -41,7 +41,7 @@ namespace WelnoVan
 			try 
 			{
 				Student student = new Student(ID, FirstName, LastName, PhoneNumber);
-				Message message = GenerateAddMessage(student);
+				Message message = GenerateUpdateMessage(student);
 				PlaceMessageOnQueue(message);
 				return true;
 			}
