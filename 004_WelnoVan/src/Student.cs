@@ -1,11 +1,8 @@
-using System;
-
 namespace WelnoVan
 {
 	/// <summary>
 	/// A student record, carried as the body of the queue messages that Students sends.
 	/// </summary>
-	[Serializable]
 	public class Student
 	{
 		public string ID;
