@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.ServiceModel;
 
 namespace BradeRa {
@@ -12,18 +13,28 @@ namespace BradeRa {
     }
 
     /// <summary>
-    /// PerCall creates a fresh instance for each operation, so no state carries between calls.
+    /// PerCall creates a fresh instance for each operation, so the totals paid per account are static.
     /// </summary>
     [ServiceBehavior(InstanceContextMode = InstanceContextMode.PerCall)]
     class ElectricBillPay : IElectricBillPay {
+        static readonly Dictionary<int, decimal> paid = new Dictionary<int, decimal>();
         public bool PayBill(int account, decimal amount) {
             Console.WriteLine("Paying {0} towards bill on Account {" +
             "1}", amount, account);
+            lock (paid) {
+                decimal total;
+                paid.TryGetValue(account, out total);
+                paid[account] = total + amount;
+            }
 
             return true;
         }
         public decimal GetBalance(int account) {
-            return 0;
+            lock (paid) {
+                decimal total;
+                paid.TryGetValue(account, out total);
+                return total;
+            }
         }
     }
 }
