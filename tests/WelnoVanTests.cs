@@ -1,7 +1,6 @@
 using System;
 using System.IO;
 using System.Linq;
-using WelnoVan;
 using Xunit;
 
 namespace Tests
@@ -9,35 +8,33 @@ namespace Tests
     public class WelnoVanTests
     {
         [Fact]
-        public void AddAnswersANewIdEachCall()
-        {
-            var students = new Students();
-            string first = students.Add("Ada", "Lovelace", "555-0101");
-            Assert.True(Guid.TryParse(first, out _));
-            Assert.NotEqual(first, students.Add("Ada", "Lovelace", "555-0101"));
-        }
-
-        [Fact]
-        public void UpdateAndDeleteLeaveTheirMessagesOnTheSchoolQueue()
+        public void ExampleQueuesAddUpdateAndDeleteAndGetAllAnswersTheStudentLeft()
         {
             string folder = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(folder);
             try
             {
-                string output;
+                string[] lines;
                 using (var example = new Started("WelnoVanExample", workingDirectory: folder))
-                    output = example.WaitFor("GetAll: 0 students");
-                string id = output.Split('\n').First(line => line.StartsWith("Add: ")).Substring(5).Trim();
-                Assert.Contains("Update: True", output);
-                Assert.Contains("Delete: True", output);
+                    lines = example.WaitFor("GetAll: ").Split('\n').Select(line => line.Trim()).ToArray();
+                string[] ids = lines.Where(line => line.StartsWith("Add: ")).Select(line => line.Substring(5)).ToArray();
+                Assert.Equal(2, ids.Length);
+                Assert.NotEqual(ids[0], ids[1]);
+                Assert.Contains("Update: True", lines);
+                Assert.Contains("Delete: True", lines);
+                Assert.Equal(new[] { "GetAll: " + ids[0] + " Ada King 555-0199" }, lines.Where(line => line.StartsWith("GetAll: ")));
 
                 string[] messages = Directory.GetFiles(Path.Combine(folder, "queues", "school")).OrderBy(f => f).Select(File.ReadAllText).ToArray();
-                Assert.Equal(2, messages.Length);
-                Assert.Contains("<message label=\"Update\" priority=\"Lowest\">", messages[0]);
-                Assert.Contains("<ID>" + id + "</ID>", messages[0]);
-                Assert.Contains("<LastName>King</LastName>", messages[0]);
-                Assert.Contains("<message label=\"Delete\" priority=\"Lowest\">", messages[1]);
-                Assert.Contains("<string>" + id + "</string>", messages[1]);
+                Assert.Equal(4, messages.Length);
+                Assert.Contains("<message label=\"Add\" priority=\"Lowest\">", messages[0]);
+                Assert.Contains("<ID>" + ids[0] + "</ID>", messages[0]);
+                Assert.Contains("<LastName>Lovelace</LastName>", messages[0]);
+                Assert.Contains("<message label=\"Update\" priority=\"Lowest\">", messages[1]);
+                Assert.Contains("<ID>" + ids[0] + "</ID>", messages[1]);
+                Assert.Contains("<LastName>King</LastName>", messages[1]);
+                Assert.Contains("<message label=\"Add\" priority=\"Lowest\">", messages[2]);
+                Assert.Contains("<message label=\"Delete\" priority=\"Lowest\">", messages[3]);
+                Assert.Contains("<string>" + ids[1] + "</string>", messages[3]);
             }
             finally
             {

@@ -10,13 +10,13 @@ namespace WelnoVan
 	public interface IStudents
 	{
 		/// <summary>
-		/// Returns a new GUID string for each call.
+		/// Returns a new GUID string for each call, the ID of the student it queues.
 		/// </summary>
 		string Add(string FirstName, string LastName, string PhoneNumber);
 		bool Update(string ID, string FirstName, string LastName, string PhoneNumber);
 		bool Delete(string ID);
 		/// <summary>
-		/// Always returns an empty list.
+		/// Returns the students added or updated and not deleted, as Student objects.
 		/// </summary>
 		ArrayList GetAll();
 	}

@@ -15,6 +15,11 @@ namespace WelnoVan
 		/// A DIRECT format name reaches the local private queue without a directory service lookup.
 		/// </summary>
 		private string qPath = @"FormatName:DIRECT=OS:localhost\private$\school"; 
+
+		/// <summary>
+		/// The students by ID; static, as COM+ may create a new Students object for each call.
+		/// </summary>
+		private static Hashtable students = new Hashtable();
 	
 		public Students()
 		{
@@ -25,9 +30,11 @@ namespace WelnoVan
 		{
 			try
 			{
-				// Only a fresh GUID string is produced; the name and phone arguments are not
-				// stored or queued.
 				string id = Guid.NewGuid().ToString();
+				Student student = new Student(id, FirstName, LastName, PhoneNumber);
+				lock (students) students[id] = student;
+				Message message = GenerateAddMessage(student);
+				PlaceMessageOnQueue(message);
 				return id;
 			}
 			catch(Exception ex)
@@ -41,6 +48,7 @@ namespace WelnoVan
 			try 
 			{
 				Student student = new Student(ID, FirstName, LastName, PhoneNumber);
+				lock (students) students[ID] = student;
 				Message message = GenerateUpdateMessage(student);
 				PlaceMessageOnQueue(message);
 				return true;
@@ -55,6 +63,7 @@ namespace WelnoVan
 		{
 			try 
 			{
+				lock (students) students.Remove(ID);
 				Message message = GenerateDeleteMessage(ID);
 				PlaceMessageOnQueue(message);
 				return true;
@@ -69,8 +78,7 @@ namespace WelnoVan
 		{
 			try
 			{
-				ArrayList Students = new ArrayList();
-				return Students;
+				lock (students) return new ArrayList(students.Values);
 			}
 			catch(Exception ex)
 			{
