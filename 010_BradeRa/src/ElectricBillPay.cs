@@ -22,9 +22,7 @@ namespace BradeRa {
             Console.WriteLine("Paying {0} towards bill on Account {" +
             "1}", amount, account);
             lock (paid) {
-                decimal total;
-                paid.TryGetValue(account, out total);
-                paid[account] = total + amount;
+                paid[account] = GetBalance(account) + amount;
             }
 
             return true;
