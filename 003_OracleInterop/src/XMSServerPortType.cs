@@ -12,26 +12,26 @@ public interface XMSServerPortType {
     /// element.
     /// </summary>
     [System.ServiceModel.OperationContractAttribute(Action="urn:OracleMobile-PushServer/getStatusesByMsgIDs", ReplyAction="*")]
-    [System.ServiceModel.XmlSerializerFormatAttribute(Use=System.ServiceModel.OperationFormatUse.Encoded)]
+    [System.ServiceModel.XmlSerializerFormatAttribute(Style=System.ServiceModel.OperationFormatStyle.Rpc, Use=System.ServiceModel.OperationFormatUse.Encoded)]
     getStatusesByMsgIDsResponse getStatusesByMsgIDs(getStatusesByMsgIDsRequest request);
     
     [System.ServiceModel.OperationContractAttribute(Action="urn:OracleMobile-PushServer/getVersion", ReplyAction="*")]
-    [System.ServiceModel.XmlSerializerFormatAttribute(Use=System.ServiceModel.OperationFormatUse.Encoded)]
+    [System.ServiceModel.XmlSerializerFormatAttribute(Style=System.ServiceModel.OperationFormatStyle.Rpc, Use=System.ServiceModel.OperationFormatUse.Encoded)]
     getVersionResponse getVersion(getVersionRequest request);
     
     [System.ServiceModel.OperationContractAttribute(Action="urn:OracleMobile-PushServer/sendText", ReplyAction="*")]
-    [System.ServiceModel.XmlSerializerFormatAttribute(Use=System.ServiceModel.OperationFormatUse.Encoded)]
+    [System.ServiceModel.XmlSerializerFormatAttribute(Style=System.ServiceModel.OperationFormatStyle.Rpc, Use=System.ServiceModel.OperationFormatUse.Encoded)]
     sendTextResponse sendText(sendTextRequest request);
     
     [System.ServiceModel.OperationContractAttribute(Action="urn:OracleMobile-PushServer/getStatusByMsgID", ReplyAction="*")]
-    [System.ServiceModel.XmlSerializerFormatAttribute(Use=System.ServiceModel.OperationFormatUse.Encoded)]
+    [System.ServiceModel.XmlSerializerFormatAttribute(Style=System.ServiceModel.OperationFormatStyle.Rpc, Use=System.ServiceModel.OperationFormatUse.Encoded)]
     getStatusByMsgIDResponse getStatusByMsgID(getStatusByMsgIDRequest request);
     
     [System.ServiceModel.OperationContractAttribute(Action="urn:OracleMobile-PushServer/getSupportedTransports", ReplyAction="*")]
-    [System.ServiceModel.XmlSerializerFormatAttribute(Use=System.ServiceModel.OperationFormatUse.Encoded)]
+    [System.ServiceModel.XmlSerializerFormatAttribute(Style=System.ServiceModel.OperationFormatStyle.Rpc, Use=System.ServiceModel.OperationFormatUse.Encoded)]
     getSupportedTransportsResponse getSupportedTransports(getSupportedTransportsRequest request);
     
     [System.ServiceModel.OperationContractAttribute(Action="urn:OracleMobile-PushServer/sendTextMsg", ReplyAction="*")]
-    [System.ServiceModel.XmlSerializerFormatAttribute(Use=System.ServiceModel.OperationFormatUse.Encoded)]
+    [System.ServiceModel.XmlSerializerFormatAttribute(Style=System.ServiceModel.OperationFormatStyle.Rpc, Use=System.ServiceModel.OperationFormatUse.Encoded)]
     sendTextMsgResponse sendTextMsg(sendTextMsgRequest request);
 }

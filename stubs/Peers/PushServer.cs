@@ -9,7 +9,7 @@ namespace Peers
     public interface IPushServer
     {
         [OperationContract(Action = "urn:OracleMobile-PushServer/getVersion", ReplyAction = "urn:OracleMobile-PushServer/getVersionResponse")]
-        [XmlSerializerFormat(Use = OperationFormatUse.Encoded)]
+        [XmlSerializerFormat(Style = OperationFormatStyle.Rpc, Use = OperationFormatUse.Encoded)]
         VersionResponse getVersion(VersionRequest request);
     }
 
