@@ -41,5 +41,28 @@ namespace Tests
                 Directory.Delete(folder, true);
             }
         }
+
+        [Fact]
+        public void NothingIsKeptOrReportedDoneWhenTheQueueCannotBeReached()
+        {
+            string folder = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(folder);
+            File.WriteAllText(Path.Combine(folder, "queues"), "");
+            string current = Environment.CurrentDirectory;
+            Environment.CurrentDirectory = folder;
+            try
+            {
+                var students = new WelnoVan.Students();
+                Assert.Throws<InvalidOperationException>(() => students.Add("Ada", "Lovelace", "555-0100"));
+                Assert.False(students.Update("42", "Ada", "King", "555-0199"));
+                Assert.False(students.Delete("42"));
+                Assert.Empty(students.GetAll());
+            }
+            finally
+            {
+                Environment.CurrentDirectory = current;
+                Directory.Delete(folder, true);
+            }
+        }
     }
 }

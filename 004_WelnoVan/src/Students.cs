@@ -32,9 +32,10 @@ namespace WelnoVan
 			{
 				string id = Guid.NewGuid().ToString();
 				Student student = new Student(id, FirstName, LastName, PhoneNumber);
-				lock (students) students[id] = student;
 				Message message = GenerateAddMessage(student);
-				PlaceMessageOnQueue(message);
+				if (!PlaceMessageOnQueue(message))
+					throw new InvalidOperationException("The Add message could not be placed on the queue.");
+				lock (students) students[id] = student;
 				return id;
 			}
 			catch(Exception ex)
@@ -48,9 +49,10 @@ namespace WelnoVan
 			try 
 			{
 				Student student = new Student(ID, FirstName, LastName, PhoneNumber);
-				lock (students) students[ID] = student;
 				Message message = GenerateUpdateMessage(student);
-				PlaceMessageOnQueue(message);
+				if (!PlaceMessageOnQueue(message))
+					return false;
+				lock (students) students[ID] = student;
 				return true;
 			}
 			catch (Exception)
@@ -63,9 +65,10 @@ namespace WelnoVan
 		{
 			try 
 			{
-				lock (students) students.Remove(ID);
 				Message message = GenerateDeleteMessage(ID);
-				PlaceMessageOnQueue(message);
+				if (!PlaceMessageOnQueue(message))
+					return false;
+				lock (students) students.Remove(ID);
 				return true;
 			}
 			catch (Exception)
