@@ -73,4 +73,20 @@ namespace Tests
             }
         }
     }
+
+    public class ConsumerBankingWithoutBradeRaTests
+    {
+        [Fact]
+        public void AFailedBillPaymentGivesTheWithdrawalBack()
+        {
+            using (var banking = new Started("ConsumerBankingService", readKey: true))
+            {
+                banking.WaitFor("Bill Pay Service is Online");
+                var billPay = new ConsumerBankingBillPaymentProxy(new BasicHttpBinding(), new EndpointAddress("http://localhost:8205/BillPay"));
+                Assert.ThrowsAny<Exception>(() => billPay.PayBill(41, 4501, 30m));
+                banking.WaitFor("Withdrawing 30 from Account 41");
+                banking.WaitFor("Depositing 30 into Account 41");
+            }
+        }
+    }
 }

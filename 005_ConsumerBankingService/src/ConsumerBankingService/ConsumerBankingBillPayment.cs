@@ -25,8 +25,20 @@ namespace ConsumerBankingService
                     ElectricBillPayProxy electric = new ElectricBillPayProxy("BillPay");
                     Console.WriteLine("Paying {0} from Account {1} towards GenericElectric account {2}", amount, accountNumber, accountNumberToPay);
 
-                    result = electric.PayBill(accountNumberToPay, amount);
+                    result = false;
+                    try
+                    {
+                        result = electric.PayBill(accountNumberToPay, amount);
+                        electric.Close();
+                    }
+                    finally
+                    {
+                        // The scope cannot roll back Core's balance, a plain field: give the withdrawal back.
+                        if (!result)
+                            core.Deposit(accountNumber, amount);
+                    }
                 }
+                core.Close();
 
                 if (result)
                 {
