@@ -25,6 +25,7 @@ namespace Service
             Console.WriteLine("Service is now running.");
             // Blocks so the process, and the listening host, stay alive until a line is entered.
             Console.ReadLine();
+            host.Close();
         }
 
         public string Talk(string chatText)
