@@ -19,8 +19,7 @@ namespace BradeRa {
     class ElectricBillPay : IElectricBillPay {
         static readonly Dictionary<int, decimal> paid = new Dictionary<int, decimal>();
         public bool PayBill(int account, decimal amount) {
-            Console.WriteLine("Paying {0} towards bill on Account {" +
-            "1}", amount, account);
+            Console.WriteLine("Paying {0} towards bill on Account {1}", amount, account);
             lock (paid) {
                 paid[account] = GetBalance(account) + amount;
             }
