@@ -14,9 +14,7 @@ namespace ConsumerBankingService
 
       
             // Start the consumer banking service
-            ServiceHost serviceHost;
-
-            serviceHost = new ServiceHost(typeof(ConsumerBankingCore), new Uri[] { baseAddressCore });
+            ServiceHost serviceHost = new ServiceHost(typeof(ConsumerBankingCore), new Uri[] { baseAddressCore });
             serviceHost.Open();
 
             Console.WriteLine("Consumer Banking Service is Online.");
@@ -24,10 +22,8 @@ namespace ConsumerBankingService
 
 
             // Start the bill pay serivce
-            ServiceHost billPayserviceHost;
-
-            billPayserviceHost = new ServiceHost(typeof(ConsumerBankingBillPayment), new Uri[] { baseAddressBillPay });
-            billPayserviceHost.Open();
+            ServiceHost billPayServiceHost = new ServiceHost(typeof(ConsumerBankingBillPayment), new Uri[] { baseAddressBillPay });
+            billPayServiceHost.Open();
 
 
             Console.WriteLine("Consumer Bill Pay Service is Online.");
@@ -37,7 +33,7 @@ namespace ConsumerBankingService
 
 
             serviceHost.Close();
-            billPayserviceHost.Close();
+            billPayServiceHost.Close();
         }
     }
 }
