@@ -1,5 +1,4 @@
 using System;
-using DominoClient;
 
 namespace DominoClient
 {
@@ -10,35 +9,35 @@ namespace DominoClient
             // The proxy reads its binding and address from the endpoint named "DominoOrders" in
             // the application configuration, and disposing it at the end of the block closes the
             // channel.
-            using (UpdateProxy p = new UpdateProxy("DominoOrders"))
+            using (UpdateProxy proxy = new UpdateProxy("DominoOrders"))
             {
                 
 
                 
                 //input new Order here
 
-                string CId= "1";
+                string customerId = "1";
                 // Every order field travels as a string, so the date, freight, weight and amount
                 // are sent as text rather than typed values.
                 string date = "10/25/2006";
                 string freight = "50";
                 string weight = "100";
-                string sA = "1 main street";
-                string sC = "Redmond";
-                string sCo = "USA";
-                string amt = "500.00";
+                string shipAddress = "1 main street";
+                string shipCity = "Redmond";
+                string shipCountry = "USA";
+                string amount = "500.00";
 
 
                 // The returned ID is the only handle on the new order, and each later status call
                 // depends on it.
-                int id= p.NEWORDER(CId, date, amt, freight, weight, sA, sC, sCo);
+                int id= proxy.NEWORDER(customerId, date, amount, freight, weight, shipAddress, shipCity, shipCountry);
 
                 Console.WriteLine("Your order was placed. Your order ID for future reference is " + id.ToString());
 
                 Console.WriteLine("----------------------------------------------------------------------------");
    
                 //Check order status here
-                string status =p.CHECKSTATUS(id);
+                string status =proxy.CHECKSTATUS(id);
                 Console.WriteLine();
                 Console.WriteLine("Your order status is: " + status);
 
@@ -49,12 +48,12 @@ namespace DominoClient
 
                 // The reply of CHANGESTATUS is discarded, so only the second status read shows
                 // whether the change took effect.
-                p.CHANGESTATUS(id, "Approved");
+                proxy.CHANGESTATUS(id, "Approved");
 
                 Console.WriteLine("----------------------------------------------------------------------------");
 
                 //Check order status here
-                status = p.CHECKSTATUS(id);
+                status = proxy.CHECKSTATUS(id);
                 Console.WriteLine();
                 Console.WriteLine("Your order status is: " + status);
 
