@@ -12,27 +12,26 @@ namespace ServiceAuditBehavior
     {
         #region IServiceBehavior Members
 
-        public void AddBindingParameters(ServiceDescription description, ServiceHostBase shBase, Collection<ServiceEndpoint> endpoints, BindingParameterCollection parameters)
+        public void AddBindingParameters(ServiceDescription description, ServiceHostBase serviceHostBase, Collection<ServiceEndpoint> endpoints, BindingParameterCollection parameters)
         {
         }
 
-        public void ApplyDispatchBehavior(ServiceDescription description, ServiceHostBase shBase)
+        public void ApplyDispatchBehavior(ServiceDescription description, ServiceHostBase serviceHostBase)
         {
-            foreach (ChannelDispatcher dispatcher in shBase.ChannelDispatchers)
+            foreach (ChannelDispatcher dispatcher in serviceHostBase.ChannelDispatchers)
             foreach (EndpointDispatcher endpoint in dispatcher.Endpoints)
             {
-                DispatchRuntime behavior = endpoint.DispatchRuntime;
+                DispatchRuntime dispatchRuntime = endpoint.DispatchRuntime;
                 // Each endpoint's dispatch runtime gets its own factory and channel, built from the
                 // "ServiceAudit" client endpoint in configuration.
-                var proxy = new ChannelFactory<IAudit>("ServiceAudit");
-                var channel = proxy.CreateChannel();
+                var factory = new ChannelFactory<IAudit>("ServiceAudit");
+                var channel = factory.CreateChannel();
 
-                var sami = new ServiceAuditMessageInspector(channel);
-                behavior.MessageInspectors.Add(sami);
+                dispatchRuntime.MessageInspectors.Add(new ServiceAuditMessageInspector(channel));
             }
         }
 
-        public void Validate(ServiceDescription description, ServiceHostBase shBase)
+        public void Validate(ServiceDescription description, ServiceHostBase serviceHostBase)
         {
         }
 
@@ -53,9 +52,9 @@ namespace ServiceAuditBehavior
     {
         private IAudit _proxy;
 
-        public ServiceAuditMessageInspector(IAudit prx)
+        public ServiceAuditMessageInspector(IAudit proxy)
         {
-            this._proxy = prx;
+            this._proxy = proxy;
         }
 
         #region IDispatchMessageInspector Members
@@ -69,10 +68,10 @@ namespace ServiceAuditBehavior
             return null;
         }
 
-        public void BeforeSendReply(ref Message request, object correlationState)
+        public void BeforeSendReply(ref Message reply, object correlationState)
         {
             // Only the envelope version of the reply is written, not its contents.
-            Console.WriteLine(request.Headers.MessageVersion.Envelope);
+            Console.WriteLine(reply.Headers.MessageVersion.Envelope);
         }
 
         #endregion
