@@ -18,9 +18,7 @@ namespace Service
             // directly inside the section element, with no wrapping collection element.
             get
             {
-                OperationRequirementsCollection operationReqs =
-                    (OperationRequirementsCollection)this[""];
-                return operationReqs;
+                return (OperationRequirementsCollection)this[""];
             }
         }
     }
@@ -97,9 +95,7 @@ namespace Service
             // each operation element.
             get
             {
-                RolesCollection roles =
-                    (RolesCollection)this[""];
-                return roles;
+                return (RolesCollection)this[""];
             }
         }
     }
