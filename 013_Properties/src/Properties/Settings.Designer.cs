@@ -8,14 +8,12 @@ namespace Properties {
         public static Settings Value {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             get {
-                if (((Settings.m_Value == null) 
-                            == false)) {
+                if (Settings.m_Value != null) {
                     return Settings.m_Value;
                 }
                 System.Threading.Monitor.Enter(Settings.m_SyncObject);
                 try {
-                    if (((Settings.m_Value == null) 
-                                == false)) {
+                    if (Settings.m_Value != null) {
                         return Settings.m_Value;
                     }
                     Settings.m_Value = new Settings();
